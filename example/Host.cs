@@ -1,4 +1,4 @@
-// The start, playing the engine: level 0, level 1, then typed lines as presses.
+// The start, playing the engine.
 using System;
 using UnityEngine;
 

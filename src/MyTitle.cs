@@ -39,7 +39,7 @@ public class MyTitle : MonoBehaviour
         string ShareLink = "https://itunes.apple.com/us/app/sweet-jelly-blast/id1122899708?ls=1&mt=8";
         ShareLink = "https://play.google.com/store/apps/details?id=candy.blast";
         
-        UM_ShareUtility.ShareMedia("Candy Mania \n", "Love Candy? Love Colors? You'll love this game.\n#candymania \n" + ShareLink);
+        UM_ShareUtility.ShareMedia("Candy Mania \n", "Love Candy? Love Colors? You'll love this game.\n#candymania \n" + ShareLink, tex);
         Destroy(tex);
     }
 	public void Exit(){

@@ -1,5 +1,6 @@
-// Stand-in for Ultimate Mobile's billing and share sheet: unpaid unless a test's own call sets paidByTest.
+// Stand-in for Ultimate Mobile's billing and share sheet: unpaid unless a test sets paidByTest.
 using System;
+using UnityEngine;
 
 public record UM_PurchaseResult(bool isSuccess, int ResponceCode, string Google_PurchaseInfo);
 
@@ -28,10 +29,12 @@ public class UM_InAppPurchaseManager
 public static class UM_ShareUtility
 {
     public static string lastShared;
+    public static Texture2D lastImage;
 
-    public static void ShareMedia(string caption, string message)
+    public static void ShareMedia(string caption, string message, Texture2D image)
     {
         lastShared = caption + message;
+        lastImage = image;
         Console.WriteLine("Shared: " + lastShared);
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: what the scripts call, and a frame loop. Nothing is drawn or played.
+// Stand-in for the Unity engine: what the scripts call, and a frame loop.
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;

@@ -1,3 +1,3 @@
-// Stand-in for Unity's UI and SceneManagement namespaces, which the scripts name.
+// Stand-in for Unity's UI and SceneManagement namespaces.
 namespace UnityEngine.UI { }
 namespace UnityEngine.SceneManagement { }

@@ -36,6 +36,7 @@ public class Tests
         Host.LoadTitle().Action_Share();
         MonoBehaviour.Frame(0);
         Assert.Contains("details?id=candy.blast", UM_ShareUtility.lastShared);
+        Assert.NotNull(UM_ShareUtility.lastImage);
         Assert.NotNull(SoundBase.Instance.GetComponent<AudioSource>().lastPlayed);
     }
 
