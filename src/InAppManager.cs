@@ -45,13 +45,13 @@ public class InAppManager : MonoBehaviour
         }
         Isinit = true;
 	UM_InAppPurchaseManager.Client.Connect();
-        UnityEngine.Debug.Log("Init From APP Purchse");
+        Debug.Log("Init From APP Purchse");
     }
 
 
     public void Purchase(string productid)
     {
-	UnityEngine.Debug.Log(productid);
+	Debug.Log(productid);
 	UM_InAppPurchaseManager.instance.Purchase(productid);
     }
 	void Update(){
@@ -59,29 +59,29 @@ public class InAppManager : MonoBehaviour
 
     private void OnConnectFinished(UM_BillingConnectionResult result) {
         if (result.isSuccess) {
-            UnityEngine.Debug.Log("Billing init Success");
+            Debug.Log("Billing init Success");
         }
         else {
-            UnityEngine.Debug.Log("Billing init Failed");
+            Debug.Log("Billing init Failed");
         }
     }
 
     private void OnPurchaseFlowFinishedAction(UM_PurchaseResult result) {
         if (result.isSuccess) {
-            UnityEngine.Debug.Log(" purchase Success and Added");
+            Debug.Log(" purchase Success and Added");
             InitScript.Instance.PurchaseSucceded();
         }
         else {
-            UnityEngine.Debug.Log(" purchase Failed" + result.Google_PurchaseInfo + "Response Code:- " + result.ResponceCode);
+            Debug.Log(" purchase Failed" + result.Google_PurchaseInfo + "Response Code:- " + result.ResponceCode);
         }
     }
 
     private void OnBillingConnectFinishedAction(UM_BillingConnectionResult result) {
         if (result.isSuccess) {
-            UnityEngine.Debug.Log("Connected");
+            Debug.Log("Connected");
         }
         else {
-            UnityEngine.Debug.Log("Failed to connect");
+            Debug.Log("Failed to connect");
         }
 
     }

@@ -4,10 +4,6 @@ using System.Collections;
 public class MyTitle : MonoBehaviour
 {
 
-    public MyTitle()
-    {
-    }
-
     // Use this for initialization
     void Start()
     {
