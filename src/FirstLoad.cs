@@ -7,10 +7,10 @@ public class FirstLoad : MonoBehaviour {
 
 	// Use this for initialization
 	IEnumerator Start () {
-        MyAdManager.Instace.Init();
+        MyAdManager.Instance.Init();
         InAppManager.Instance.Init();
         yield return new WaitForSeconds(1.5f);
-        MyAdManager.Instace.LoadInterstitial();
+        MyAdManager.Instance.LoadInterstitial();
         Application.LoadLevel(1);
 	}
 }

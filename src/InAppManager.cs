@@ -91,9 +91,9 @@ public class InAppManager : MonoBehaviour
 
             Instance.OnPurchasesComplete += PurchaseScucess;
 
-            foreach (string a in InappPrdoducts)
+            foreach (string product in InappPrdoducts)
             {
-                   Debug.Log("Item   " + a);
+                   Debug.Log("Item   " + product);
             }
 
     }

@@ -3,7 +3,7 @@ using UnityEngine;
 
 public class MyAdManager
 {
-    public static readonly MyAdManager Instace = new();
+    public static readonly MyAdManager Instance = new();
     public bool interstitialAsked;
 
     public void Init()

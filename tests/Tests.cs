@@ -15,7 +15,7 @@ public class Tests
         Assert.Equal(0, Application.loadedLevel);
         MonoBehaviour.Frame(0.2f);
         Assert.Equal(1, Application.loadedLevel);
-        Assert.True(MyAdManager.Instace.interstitialAsked);
+        Assert.True(MyAdManager.Instance.interstitialAsked);
     }
 
     [Fact]
